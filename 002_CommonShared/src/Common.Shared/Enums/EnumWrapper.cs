@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace Common
+{
+    public abstract class EnumWrapper<T> : IEnumWrapper
+    {
+        private IEnumerable<BindableEnum> _bindableEnums;
+
+        private IEnumerable<FieldInfo> _fields;
+
+        protected virtual string GetCaption(string fieldName)
+        {
+            return fieldName;
+        }
+
+        public IEnumerable<BindableEnum> BindableEnums
+        {
+            get
+            {
+                if (this._bindableEnums == null)
+                {
+                    this._fields = typeof(T).GetFields().Where(x => !x.IsSpecialName).ToList();
+                    var _list = new List<BindableEnum>();
+                    foreach (var _field in this._fields)
+                    {
+                        var _caption = this.GetCaption(_field.Name);
+                        if (!string.IsNullOrEmpty(_caption))
+                        {
+                            var _enumValue = (T)_field.GetValue(null);
+                            _list.Add(new BindableEnum(_enumValue, _caption, _list));
+                        }
+                    }
+                    this._bindableEnums = _list;
+                }
+
+                return this._bindableEnums;
+            }
+        }
+
+        public string EnumToString(object value)
+        {
+            if (value.GetType() != typeof(T))
+            {
+                throw new InvalidOperationException();
+            }
+
+            return this.GetCaption(((T)value).ToString());
+        }
+
+        public object StringToEnum(string value)
+        {
+            if (this._fields == null)
+            {
+                var _initialized = this.BindableEnums;
+            }
+
+            return this._fields.Where(x => this.GetCaption(x.Name) == value).Select(x => Enum.Parse(typeof(T), x.Name, true)).FirstOrDefault();
+        }
+    }
+}
