@@ -23,17 +23,16 @@ namespace Common
                 if (this._bindableEnums == null)
                 {
                     this._fields = typeof(T).GetFields().Where(x => !x.IsSpecialName).ToList();
-                    var _list = new List<BindableEnum>();
-                    foreach (var _field in this._fields)
+                    var list = new List<BindableEnum>();
+                    foreach (var field in this._fields)
                     {
-                        var _caption = this.GetCaption(_field.Name);
-                        if (!string.IsNullOrEmpty(_caption))
+                        var caption = this.GetCaption(field.Name);
+                        if (!string.IsNullOrEmpty(caption))
                         {
-                            var _enumValue = (T)_field.GetValue(null);
-                            _list.Add(new BindableEnum(_enumValue, _caption, _list));
+                            list.Add(new BindableEnum(field.GetValue(null), caption, list));
                         }
                     }
-                    this._bindableEnums = _list;
+                    this._bindableEnums = list;
                 }
 
                 return this._bindableEnums;
@@ -47,14 +46,14 @@ namespace Common
                 throw new InvalidOperationException();
             }
 
-            return this.GetCaption(((T)value).ToString());
+            return this.GetCaption(value.ToString());
         }
 
         public object StringToEnum(string value)
         {
             if (this._fields == null)
             {
-                var _initialized = this.BindableEnums;
+                _ = this.BindableEnums;
             }
 
             return this._fields.Where(x => this.GetCaption(x.Name) == value).Select(x => Enum.Parse(typeof(T), x.Name, true)).FirstOrDefault();
