@@ -12,8 +12,7 @@ namespace Utilities
         {
             get
             {
-                Assembly assembly = Assembly.GetCallingAssembly();
-                return assembly.GetName().Version.ToString();
+                return Assembly.GetCallingAssembly().GetName().Version.ToString();
             }
         }
     }
