@@ -10,21 +10,21 @@ namespace Example
     {
         public static void Main(string[] args)
         {
-            var _container = new CompositionContainer(new AssemblyCatalog(typeof(IEnumWrapper).Assembly));
-            var _wrapper = _container.GetExports<IEnumWrapper, IEnumWrapperExportMetadata>()
+            var container = new CompositionContainer(new AssemblyCatalog(typeof(IEnumWrapper).Assembly));
+            var wrapper = container.GetExports<IEnumWrapper, IEnumWrapperExportMetadata>()
                 .Single(x => x.Metadata.TargetType == typeof(ComparisonOperator)).Value;
 
-            foreach (var _entry in _wrapper.BindableEnums)
+            foreach (var entry in wrapper.BindableEnums)
             {
-                Console.WriteLine("{0} (first: {1}, last: {2})", _entry.Caption, _entry.IsFirst, _entry.IsLast);
+                Console.WriteLine("{0} (first: {1}, last: {2})", entry.Caption, entry.IsFirst, entry.IsLast);
             }
 
-            foreach (var _caption in args)
+            foreach (var caption in args)
             {
-                var _value = _wrapper.StringToEnum(_caption);
-                Console.WriteLine(_value == null
-                    ? string.Format("\"{0}\" matches no caption", _caption)
-                    : string.Format("\"{0}\" -> {1} -> \"{2}\"", _caption, _value, _wrapper.EnumToString(_value)));
+                var value = wrapper.StringToEnum(caption);
+                Console.WriteLine(value == null
+                    ? string.Format("\"{0}\" matches no caption", caption)
+                    : string.Format("\"{0}\" -> {1} -> \"{2}\"", caption, value, wrapper.EnumToString(value)));
             }
 
             Console.WriteLine("Version: " + AssemblyInformation.Version);

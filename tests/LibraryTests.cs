@@ -26,8 +26,8 @@ namespace Tests
     {
         private static IEnumWrapper FindWrapper()
         {
-            var _container = new CompositionContainer(new AssemblyCatalog(typeof(IEnumWrapper).Assembly));
-            return _container.GetExports<IEnumWrapper, IEnumWrapperExportMetadata>()
+            var container = new CompositionContainer(new AssemblyCatalog(typeof(IEnumWrapper).Assembly));
+            return container.GetExports<IEnumWrapper, IEnumWrapperExportMetadata>()
                 .Single(x => x.Metadata.TargetType == typeof(ComparisonOperator)).Value;
         }
 
@@ -46,21 +46,21 @@ namespace Tests
         [Fact]
         public void BindableEnumsListTheValuesInOrder()
         {
-            var _entries = FindWrapper().BindableEnums.ToList();
-            Assert.Equal(Enum.GetValues(typeof(ComparisonOperator)).Cast<object>(), _entries.Select(x => x.EnumValue));
+            var entries = FindWrapper().BindableEnums.ToList();
+            Assert.Equal(Enum.GetValues(typeof(ComparisonOperator)).Cast<object>(), entries.Select(x => x.EnumValue));
             Assert.Equal(
                 new[] { "equal (=)", "greater than (>)", "greater than or equal (>=)", "less than or equal (<=)", "less than (<)", "not equal (<>, !=)" },
-                _entries.Select(x => x.Caption));
-            Assert.Equal(new[] { true, false, false, false, false, false }, _entries.Select(x => x.IsFirst));
-            Assert.Equal(new[] { false, false, false, false, false, true }, _entries.Select(x => x.IsLast));
+                entries.Select(x => x.Caption));
+            Assert.Equal(new[] { true, false, false, false, false, false }, entries.Select(x => x.IsFirst));
+            Assert.Equal(new[] { false, false, false, false, false, true }, entries.Select(x => x.IsLast));
         }
 
         [Fact]
         public void EnumToStringGivesTheCaption()
         {
-            var _wrapper = new ComparisonOperatorWrapper();
-            Assert.Equal("less than (<)", _wrapper.EnumToString(ComparisonOperator.LessThan));
-            Assert.Throws<InvalidOperationException>(() => _wrapper.EnumToString(DayOfWeek.Monday));
+            var wrapper = new ComparisonOperatorWrapper();
+            Assert.Equal("less than (<)", wrapper.EnumToString(ComparisonOperator.LessThan));
+            Assert.Throws<InvalidOperationException>(() => wrapper.EnumToString(DayOfWeek.Monday));
         }
 
         [Fact]
